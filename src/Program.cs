@@ -12,9 +12,9 @@ namespace LoginNotifier
         /// </summary>
         static void Main(string[] args)
         {
-            string to   = "???";
-            string from = "???";
-            string server = "???";
+            string to   = "admin@localhost";
+            string from = "notifier@localhost";
+            string server = "localhost";
             string subject = "Login Notification";
             string username = "???";
             string password = "???";
