@@ -29,13 +29,16 @@ namespace LoginNotifier
             // credentials or cannot be reached.
             SmtpClient srv = new SmtpClient(server);
             srv.Credentials = new NetworkCredential(user, pass);
+            srv.EnableSsl = true;
 
             MailMessage msg = new MailMessage(from, emailAddress);
             msg.Subject = subject;
             // The body names the account the process runs under, not the stored SMTP user.
             msg.Body = "User Logged In: " + System.Environment.UserName;
 
-            srv.Send(msg);
+            using (srv)
+            using (msg)
+                srv.Send(msg);
         }
     }
 }
